@@ -56,8 +56,8 @@ public class PlayAnimation : MonoBehaviour {
                     animator.SetTrigger("call");
                     audioSource.PlayOneShot(bellowAudion);
                     isCall = true;
-                    // Only the object tagged Player raises playAnimEvent.
-                    if (this.gameObject.tag == "Player")
+                    // Only the object tagged Player raises playAnimEvent, and only when it has a listener.
+                    if (this.gameObject.tag == "Player" && playAnimEvent != null)
                     {
                         playAnimEvent();
                     }
