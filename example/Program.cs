@@ -131,8 +131,9 @@ public class Program
         roar.ThisBellow();
         Console.WriteLine("trigger call " + animator.GetBool("call") + ", clips played " + audio.playedClips.Count + ": " + audio.playedClips[0].name);
         animator.Play("call");
-        Run(1, delegate { return animator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1; });
+        frames = Run(1, delegate { return animator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1; });
         animator.Play("idle");
+        Console.WriteLine("call state for " + frames + " frames, then idle");
         Console.WriteLine("hold zuo for a second");
         zuo.LongPress(true);
         Run(1, null);
