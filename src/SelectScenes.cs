@@ -21,133 +21,133 @@ public class SelectScenes : MonoBehaviour {
     {
         // The name must match a scene added to the build, or the loading scene cannot open it.
         GlobalParameter.ScenesName = "sc02_Parasaurolophus";
-        LoadAn();
+        LoadLoadingScene();
     }
     
     public void LoadingCoelophysisClickButton()
     {
         GlobalParameter.ScenesName = "sc03_Coelophysis";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingBrachiosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc04_Brachiosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingVelociraptorClickButton()
     {
         GlobalParameter.ScenesName = "sc05_Velociraptor";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingTriceratopsClickButton()
     {
         GlobalParameter.ScenesName = "sc06_Triceratops";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingPteranodonClickButton()
     {
         GlobalParameter.ScenesName = "sc07_Pteranodon";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingDiplodocusClickButton()
     {
         GlobalParameter.ScenesName = "sc08_Diplodocus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingTitanosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc09_Titanosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingGigantoraptorClickButton()
     {
         GlobalParameter.ScenesName = "sc10_Gigantoraptor";
-        LoadAn();
+        LoadLoadingScene();
     }
     
     public void LoadingCeratosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc12_Ceratosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingKentrosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc13_Kentrosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingSuchomimusClickButton()
     {
         GlobalParameter.ScenesName = "sc14_Suchomimus";
-        LoadAn();
+        LoadLoadingScene();
     }
 
     public void LoadingSpinosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc15_Spinosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingMonolophosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc16_Monolophosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingSaurolophusClickButton()
     {
         GlobalParameter.ScenesName = "sc17_Saurolophus";
-        LoadAn();
+        LoadLoadingScene();
     }
   
     public void LoadingTyrannosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc18_Tyrannosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingTarbosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc19_Tarbosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingCarnotaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc20_Carnotaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
 
    
     public void LoadingMosasaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc21_Mosasaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
    
     public void LoadingAnkylosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc22_Ankylosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
 
     public void LoadingPlesiosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc23_Plesiosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     public void LoadingPachycephalosaurClickButton()
     {
         GlobalParameter.ScenesName = "sc24_Pachycephalosaur";
-        LoadAn();
+        LoadLoadingScene();
     }
   
     public void LoadingMajungasaurusClickButton()
     {
         // Scene numbers need not follow button order; only the name string matters.
         GlobalParameter.ScenesName = "sc26_Majungasaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
 
     public void LoadingDilophosaurusClickButton()
     {
         GlobalParameter.ScenesName = "sc25_Dilophosaurus";
-        LoadAn();
+        LoadLoadingScene();
     }
     
     /// <summary>
@@ -155,7 +155,7 @@ public class SelectScenes : MonoBehaviour {
     /// this call; a button that skips that step reopens the previous choice, or sc01_main on first
     /// run.
     /// </summary>
-    void LoadAn()
+    void LoadLoadingScene()
     {
         SceneManager.LoadScene("Loding");
     }
