@@ -9,12 +9,12 @@ public enum DinosaurState
     Call = 3,//叫声
 }
 
-public delegate void PlayAnimDelete();//委托
+public delegate void PlayAnimDelegate();//委托
 
 public class PlayAnimation : MonoBehaviour {
 
 
-    public event PlayAnimDelete playAnimEvent;//事件
+    public event PlayAnimDelegate playAnimEvent;//事件
 
     private Animator animator;
     public AudioClip bellowAudion;
